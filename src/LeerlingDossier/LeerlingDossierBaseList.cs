@@ -1,0 +1,36 @@
+using System;
+using System.Collections.Generic;
+
+namespace LeerlingDossier
+{
+    [Serializable]
+    public class LeerlingDossierBaseList<T> : List<T>
+    {
+        public LeerlingDossierBaseList()
+        { }
+
+
+        public override bool Equals(object obj)
+        {
+            if (obj == null || !obj.GetType().IsSubclassOf(typeof(List<T>)))
+                return false;
+
+            List<T> l = (List<T>)obj;
+
+            if (this.Count != l.Count)
+                return false;
+
+            for (int i = 0; i < Count; i++)
+			{
+                if (!this[i].Equals((object) l[i]))
+                    return false;
+			}
+            return true;
+        }
+
+        public override int GetHashCode()
+        {
+            return base.GetHashCode();
+        }
+    }
+}

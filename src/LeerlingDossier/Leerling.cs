@@ -1,4 +1,5 @@
 using System;
+using LeerlingDossier.Data;
 using System.Collections.Generic;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.IO;
@@ -162,7 +163,7 @@ namespace LeerlingDossier
                 return ActivityStatus.Disabled;
 
             // de deelactiviteiten zijn alleen beschikbaar bij correcte toetsgegevens
-            if (Activity > DossierActivity.s04_OnderbouwingAchterstand && (this.Naam == null || this.Naam.Trim() == String.Empty || this.InvoerStatus(DossierActivity.s03_Toetsgegevens) != ActivityStatus.Completed))
+            if (Activity >= DossierActivity.s04_OnderbouwingAchterstand && (this.Naam == null || this.Naam.Trim() == String.Empty || this.InvoerStatus(DossierActivity.s03_Toetsgegevens) != ActivityStatus.Completed))
                 return ActivityStatus.Disabled;
 
             switch (Activity)

@@ -1,5 +1,6 @@
 using iTextSharp.text;
 using iTextSharp.text.pdf;
+using LeerlingDossier.Data;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -289,7 +290,7 @@ namespace LeerlingDossier
             PdfPTable t = new PdfPTable(1);
             t.HorizontalAlignment = Element.ALIGN_LEFT;
             t.DefaultCell.BorderWidth = 0.3f;
-            t.DefaultCell.BorderColor = BaseColor.LIGHT_GRAY;
+            t.DefaultCell.BorderColor = BaseColor.LightGray;
             t.DefaultCell.Padding = 10f;
             t.SpacingBefore = 5;
             t.SpacingAfter = 5;
@@ -311,7 +312,7 @@ namespace LeerlingDossier
             table.WidthPercentage = 100;
             table.HorizontalAlignment = Element.ALIGN_LEFT;
             table.DefaultCell.BorderWidth = 0.3f;
-            table.DefaultCell.BorderColor = BaseColor.LIGHT_GRAY;
+            table.DefaultCell.BorderColor = BaseColor.LightGray;
 
             // Relative widths 250:100:100:60:75 (sum 585). At 100% width, the test name column
             // takes about 43%.
@@ -491,7 +492,7 @@ namespace LeerlingDossier
             table.WidthPercentage = 100;
             table.HorizontalAlignment = Element.ALIGN_LEFT;
             table.DefaultCell.BorderWidth = 0.3f;
-            table.DefaultCell.BorderColor = BaseColor.LIGHT_GRAY;
+            table.DefaultCell.BorderColor = BaseColor.LightGray;
 
             if (BegeleidingVrijeInvoer)
                 table.SetWidths(new float[] { 200f, 100f, 100f, 300f });

@@ -1,4 +1,5 @@
 using System;
+using LeerlingDossier.Data;
 
 namespace LeerlingDossier
 {

@@ -77,7 +77,7 @@ namespace LeerlingDossier.Data
             sw.WriteLine(S);
             sw.Close();
             CS.Close();
-            string Result = System.Text.Encoding.Unicode.GetString(MS.ToArray());
+            string Result = System.Convert.ToBase64String(MS.ToArray());
             MS.Close();
             return Result;
         }
@@ -90,7 +90,7 @@ namespace LeerlingDossier.Data
         /// <returns>The decrypted string</returns>
         public static string DeCrypt(string S, string Password)
         {
-            MemoryStream MS = new MemoryStream(System.Text.Encoding.Unicode.GetBytes(S));
+            MemoryStream MS = new MemoryStream(System.Convert.FromBase64String(S));
             Stream CS = DeCrypt(MS, Password);
             StreamReader SR = new StreamReader(CS);
             string Result = SR.ReadLine();

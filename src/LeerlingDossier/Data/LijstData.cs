@@ -56,7 +56,7 @@ namespace LeerlingDossier.Data
         {
             // Most lists end with "Anders nl..." as the choice for anything not listed. Each list
             // that has it keeps it as the last entry.
-            lijstData.Add(LijstDataItem.Leerkracht, new string[]
+            lijstData.Add(LijstDataItem.AfgenomenDoor, new string[]
                                                         {
                                                             "leerkracht",
                                                             "ib’er / rt’er",
@@ -64,7 +64,7 @@ namespace LeerlingDossier.Data
                                                         });
 
             lijstData.Add(
-                LijstDataItem.ToetsresultatenRekenen,
+                LijstDataItem.ToetsenAlgemeen,
                 new string[]
                     {
                         "EMT (Pearson)",
@@ -123,7 +123,7 @@ namespace LeerlingDossier.Data
                               });
 
             // A test name may appear under more than one key, as "Technisch Lezen 345678" does
-            // here and in ToetsresultatenRekenen. Each key holds its own separate array.
+            // here and in ToetsenAlgemeen. Each key holds its own separate array.
             lijstData.Add(LijstDataItem.TechnischLezen,
                           new string[]
                               {

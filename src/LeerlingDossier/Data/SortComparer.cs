@@ -1,10 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using UI = System.ComponentModel;
 
 namespace LeerlingDossier.Data
 {
+    using UI = System.ComponentModel;
+
     /// <summary>
     /// Orders items by one property, read through a PropertyDescriptor, and reverses the result for
     /// descending.

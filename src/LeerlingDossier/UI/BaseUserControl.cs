@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using LeerlingDossier;
+using LeerlingDossier.Data;
 
 namespace LeerlingDossier.UI
 {

@@ -79,7 +79,7 @@ namespace LeerlingDossier.UI
             toetsInfoControl1.Size = new Size(631, 114);
             toetsInfoControl1.TabIndex = 4;
             toetsInfoControl1.Toetsen = (ToetsList)resources.GetObject("toetsInfoControl1.Toetsen");
-            toetsInfoControl1.ToetsLijst = LijstDataItem.AfgenomenDoor;
+            toetsInfoControl1.ToetsLijst = LijstDataItem.ToetsenAlgemeen;
             // 
             // toetsInfoControl2
             // 
@@ -94,7 +94,7 @@ namespace LeerlingDossier.UI
             toetsInfoControl2.Size = new Size(631, 114);
             toetsInfoControl2.TabIndex = 6;
             toetsInfoControl2.Toetsen = (ToetsList)resources.GetObject("toetsInfoControl2.Toetsen");
-            toetsInfoControl2.ToetsLijst = LijstDataItem.AfgenomenDoor;
+            toetsInfoControl2.ToetsLijst = LijstDataItem.ToetsenAlgemeen;
             // 
             // toetsInfoControl3
             // 
@@ -109,7 +109,7 @@ namespace LeerlingDossier.UI
             toetsInfoControl3.Size = new Size(631, 114);
             toetsInfoControl3.TabIndex = 8;
             toetsInfoControl3.Toetsen = (ToetsList)resources.GetObject("toetsInfoControl3.Toetsen");
-            toetsInfoControl3.ToetsLijst = LijstDataItem.AfgenomenDoor;
+            toetsInfoControl3.ToetsLijst = LijstDataItem.ToetsenAlgemeen;
             // 
             // panel1
             // 

@@ -30,7 +30,7 @@ namespace iTextSharp.text
             this.symbol.Font = FontFactory.GetFont(FontFactory.SYMBOL, size, Font.NORMAL);
         }
 
-        public override bool Add(object o)
+        public virtual bool Add(object o)
         {
             if (o is ListItem)
             {

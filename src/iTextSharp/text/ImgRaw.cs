@@ -1,6 +1,5 @@
 using System;
 using System.util;
-using iTextSharp.text.io;
 using iTextSharp.text.error_messages;
 
 namespace iTextSharp.text {

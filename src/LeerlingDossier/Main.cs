@@ -110,8 +110,18 @@ namespace LeerlingDossier
         {
             switch (Activity)
             {
+                case DossierActivity.s00_Start:
+                    return new s00Start();
+                case DossierActivity.s01_LeerlingInvoer:
+                    return new s01LeerlingInvoer();
+                case DossierActivity.s02_Beschrijving:
+                    return new s02Beschrijving();
+                case DossierActivity.s03_Toetsgegevens:
+                    return new s03Toetsgegevens();
                 case DossierActivity.s04_OnderbouwingAchterstand:
                     return new s04OnderbouwingAchterstand();
+                case DossierActivity.s05_OnderbouwingAchterstandAanvullend:
+                    return new s05OnderbouwingAchterstandAanvullend();
                 case DossierActivity.s06_OnderbouwingHardnekkigheid:
                     return new s06OnderbouwingHardnekkigheid();
                 case DossierActivity.s07_OnderbouwingHardnekkigheidPeriode2:
@@ -119,7 +129,7 @@ namespace LeerlingDossier
                 case DossierActivity.s08_AanvullendeObservatie:
                     return new s08AanvullendeObservatie();
                 default:
-                    return new BaseUserControl();
+                    return new s98OverzichtsFormulier();
             }
         }
 
@@ -143,7 +153,37 @@ namespace LeerlingDossier
             LeerlingDossier.Menu.CurrentActivity = Activity;
 
             scherm.ShowLeerlingData(Dossier.Instance.ActiveLeerling);
+            volgInvoer(scherm);
             scherm.FocusInvalidField();
+            updateMenu();
+        }
+
+        /// <summary>
+        /// Elke wijziging in een invoerveld van het scherm wordt direct overgenomen, zodat het
+        /// menu de volgende stappen beschikbaar maakt zodra de invoer dat toelaat.
+        /// </summary>
+        private void volgInvoer(Control Parent)
+        {
+            foreach (Control c in Parent.Controls)
+            {
+                c.TextChanged -= invoer_Changed;
+                if (c is TextBox || c is ComboBox)
+                    c.TextChanged += invoer_Changed;
+                else if (c is CheckBox)
+                    ((CheckBox)c).CheckedChanged += invoer_Changed;
+                else if (c is RadioButton)
+                    ((RadioButton)c).CheckedChanged += invoer_Changed;
+                else if (c is NumericUpDown)
+                    ((NumericUpDown)c).ValueChanged += invoer_Changed;
+                volgInvoer(c);
+            }
+        }
+
+        private void invoer_Changed(object sender, EventArgs e)
+        {
+            if (Dossier.Instance.ActiveLeerling == null || ReferenceEquals(huidigScherm, schermen[DossierActivity.s00_Start]))
+                return;
+            bewaarScherm();
             updateMenu();
         }
 

@@ -142,6 +142,7 @@ namespace LeerlingDossier
             if (!schermen.TryGetValue(Activity, out scherm))
             {
                 scherm = maakScherm(Activity);
+                scherm.AutoScroll = true;
                 scherm.Dock = DockStyle.Fill;
                 scherm.ActivityUpdate += new ActivityHandler(this.scherm_ActivityUpdate);
                 schermen.Add(Activity, scherm);

@@ -28,7 +28,7 @@ namespace LeerlingDossier.UI.SubControl
         {
             InitializeComponent();
 
-            string[] koppen = { "Activiteit", "Keer per week", "Minuten per keer" };
+            string[] koppen = { "Activiteit", "Per week", "Minuten" };
             int[] kolommen = { 0, 186, 262 };
             for (int i = 0; i < koppen.Length; i++)
                 this.Controls.Add(new Label() { AutoSize = true, Text = koppen[i], Location = new Point(3 + kolommen[i], 28) });

@@ -58,7 +58,8 @@ namespace LeerlingDossier.UI.SubControl
             // 
             // panelFlow
             // 
-            this.panelFlow.AutoScroll = true;
+            this.panelFlow.AutoSize = true;
+            this.panelFlow.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.panelFlow.Controls.Add(this.lblPeriode);
             this.panelFlow.Controls.Add(this.lblAantalWeken);
             this.panelFlow.Controls.Add(this.txtAantalWeken);
@@ -69,7 +70,7 @@ namespace LeerlingDossier.UI.SubControl
             this.panelFlow.Controls.Add(this.begeleidingActiviteit3);
             this.panelFlow.Controls.Add(this.lblOndersteuningThuis);
             this.panelFlow.Controls.Add(this.txtOndersteuningThuis);
-            this.panelFlow.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelFlow.Location = new System.Drawing.Point(0, 0);
             this.panelFlow.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.panelFlow.Name = "panelFlow";
             this.panelFlow.TabIndex = 0;
@@ -151,12 +152,15 @@ namespace LeerlingDossier.UI.SubControl
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoSize = true;
+            this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.Controls.Add(this.panelFlow);
             this.Name = "OnderbouwingHardnekkigheidBase";
             this.Size = new System.Drawing.Size(578, 348);
             this.panelFlow.ResumeLayout(false);
             this.panelFlow.PerformLayout();
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         /// <summary>

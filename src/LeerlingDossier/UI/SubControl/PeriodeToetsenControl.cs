@@ -27,7 +27,7 @@ namespace LeerlingDossier.UI.SubControl
             InitializeComponent();
 
             // Kopjes boven de kolommen van ToetsControl
-            string[] koppen = { "Gebruikte toets(versie)", "Afnamedatum", "Afgenomen door", "Ruwe score", "Niveau" };
+            string[] koppen = { "Gebruikte toets(versie)", "Afnamedatum", "Afgenomen door", "Score", "Niveau" };
             int[] kolommen = { 0, 238, 358, 476, 530 };
             for (int i = 0; i < koppen.Length; i++)
                 this.Controls.Add(new Label() { AutoSize = true, Text = koppen[i], Location = new System.Drawing.Point(6 + kolommen[i], 28) });
@@ -178,6 +178,7 @@ namespace LeerlingDossier.UI.SubControl
             foreach (Toets t in toetsen)
             {
                 ToetsControl tc = new ToetsControl();
+                tc.MinimumSize = new System.Drawing.Size(615, 28);
                 tc.ToetsLijst = toetsLijst;
                 tc.Periode = periode;
                 tc.Toets = t;

@@ -25,6 +25,8 @@ namespace LeerlingDossier
         // laatst opgeslagen toestand van de actieve leerling
         private Leerling opgeslagenLeerling;
         private Leerling actieveLeerling;
+        // het scherm krijgt de gegevens van de leerling: geen invoer van de gebruiker
+        private bool toont;
 
         public Main()
         {
@@ -153,39 +155,58 @@ namespace LeerlingDossier
             huidigScherm = scherm;
             LeerlingDossier.Menu.CurrentActivity = Activity;
 
+            toont = true;
             scherm.ShowLeerlingData(Dossier.Instance.ActiveLeerling);
+            toont = false;
             volgInvoer(scherm);
             scherm.FocusInvalidField();
             updateMenu();
         }
 
         /// <summary>
-        /// Elke wijziging in een invoerveld van het scherm wordt direct overgenomen, zodat het
-        /// menu de volgende stappen beschikbaar maakt zodra de invoer dat toelaat.
+        /// Het menu volgt elke wijziging in een invoerveld van het scherm, zodat een volgende stap
+        /// beschikbaar wordt zodra de invoer dat toelaat.
         /// </summary>
         private void volgInvoer(Control Parent)
         {
             foreach (Control c in Parent.Controls)
             {
-                c.TextChanged -= invoer_Changed;
                 if (c is TextBox || c is ComboBox)
+                {
+                    c.TextChanged -= invoer_Changed;
                     c.TextChanged += invoer_Changed;
+                }
                 else if (c is CheckBox)
+                {
+                    ((CheckBox)c).CheckedChanged -= invoer_Changed;
                     ((CheckBox)c).CheckedChanged += invoer_Changed;
+                }
                 else if (c is RadioButton)
+                {
+                    ((RadioButton)c).CheckedChanged -= invoer_Changed;
                     ((RadioButton)c).CheckedChanged += invoer_Changed;
+                }
                 else if (c is NumericUpDown)
+                {
+                    ((NumericUpDown)c).ValueChanged -= invoer_Changed;
                     ((NumericUpDown)c).ValueChanged += invoer_Changed;
+                }
                 volgInvoer(c);
             }
         }
 
+        /// <summary>
+        /// De status komt uit een kopie van de leerling met de invoer van het scherm, zodat een
+        /// tussenstand (zoals een andere periode in s03) de leerling zelf niet verandert.
+        /// </summary>
         private void invoer_Changed(object sender, EventArgs e)
         {
-            if (Dossier.Instance.ActiveLeerling == null || ReferenceEquals(huidigScherm, schermen[DossierActivity.s00_Start]))
+            if (toont || Dossier.Instance.ActiveLeerling == null || huidigScherm.Activity == DossierActivity.s00_Start)
                 return;
-            bewaarScherm();
-            updateMenu();
+            huidigScherm.SetComplete();
+            Leerling proef = Dossier.Instance.ActiveLeerling.GetCopy();
+            huidigScherm.UpdateLeerlingData(proef);
+            updateMenu(proef);
         }
 
         /// <summary>
@@ -205,7 +226,11 @@ namespace LeerlingDossier
         /// </summary>
         private void updateMenu()
         {
-            Leerling L = Dossier.Instance.ActiveLeerling;
+            updateMenu(Dossier.Instance.ActiveLeerling);
+        }
+
+        private void updateMenu(Leerling L)
+        {
             foreach (Control c in menu.Controls)
             {
                 MenuButton button = c as MenuButton;

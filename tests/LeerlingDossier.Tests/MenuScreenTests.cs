@@ -239,5 +239,27 @@ namespace LeerlingDossier.Tests
                 Assert.Equal("Piet", Assert.Single(DossierStorage.LoadTempDossier(Dossier.PasswordHash).Leerlingen).Naam);
             }
         }
+
+        [Fact]
+        public void MainToontEenAndereLeerlingZonderDeVorigeTeWijzigen()
+        {
+            Leerling A = TestHelper.CompleteLeerling();
+            Leerling B = TestHelper.CompleteLeerling();
+            B.InterventiePeriode1 = new Interventie() { AantalWeken = 8, Doelen = "doelen van B", OndersteuningThuis = "voorlezen" };
+            Dossier.Instance.Leerlingen.AddRange(new[] { A, B });
+            Dossier.Instance.ActiveLeerling = A;
+            using (Main m = new Main())
+            {
+                m.Show();
+                NaarStap(m, DossierActivity.s06_OnderbouwingHardnekkigheid);
+                NaarStap(m, DossierActivity.s00_Start);
+                Dossier.Instance.ActiveLeerling = B;
+                NaarStap(m, DossierActivity.s06_OnderbouwingHardnekkigheid);
+
+                Assert.Equal("doelen van B", TestHelper.Find<TextBox>(m, "txtDoelen").Text);
+                Assert.Equal(new object[] { 8, "doelen van B", "voorlezen" }, new object[] { B.InterventiePeriode1.AantalWeken, B.InterventiePeriode1.Doelen, B.InterventiePeriode1.OndersteuningThuis });
+                Assert.Equal("periode 1", A.InterventiePeriode1.Doelen);
+            }
+        }
     }
 }

@@ -176,6 +176,11 @@ namespace LeerlingDossier
                     c.TextChanged -= invoer_Changed;
                     c.TextChanged += invoer_Changed;
                 }
+                if (c is ComboBox)
+                {
+                    ((ComboBox)c).SelectedIndexChanged -= invoer_Changed;
+                    ((ComboBox)c).SelectedIndexChanged += invoer_Changed;
+                }
                 else if (c is CheckBox)
                 {
                     ((CheckBox)c).CheckedChanged -= invoer_Changed;

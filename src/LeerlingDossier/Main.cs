@@ -283,9 +283,11 @@ namespace LeerlingDossier
             return res != DialogResult.Cancel;
         }
 
+        /// <summary>
+        /// Slaat het dossier op; de invoer van het scherm is dan al overgenomen.
+        /// </summary>
         private void opslaan()
         {
-            bewaarScherm();
             Dossier.Save();
             opgeslagenLeerling = Dossier.Instance.ActiveLeerling == null ? null : Dossier.Instance.ActiveLeerling.GetCopy();
             updateMenu();
@@ -316,6 +318,7 @@ namespace LeerlingDossier
         {
             try
             {
+                bewaarScherm();
                 opslaan();
             }
             catch (Exception ex)

@@ -110,6 +110,14 @@ namespace LeerlingDossier.Tests
             scherm.UpdateLeerlingData(L);
             Assert.True(L.Stoornis);
             Assert.Equal(ActivityStatus.Started, L.InvoerStatus(DossierActivity.s01_LeerlingInvoer));
+
+            // A pupil without a birth date gets today's date, not the date of the pupil shown before.
+            L.Geboortedatum = new DateTime(2015, 3, 4);
+            scherm.ShowLeerlingData(L);
+            Leerling nieuw = new Leerling() { School = L.School };
+            scherm.ShowLeerlingData(nieuw);
+            scherm.UpdateLeerlingData(nieuw);
+            Assert.Equal(DateTime.Today, nieuw.Geboortedatum);
         }
 
         [Fact]

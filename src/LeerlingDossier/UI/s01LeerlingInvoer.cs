@@ -175,8 +175,7 @@ namespace LeerlingDossier.UI
                 L.School = Dossier.Instance.School;
 
             txtNaam.Text = L.Naam;
-            if (L.Geboortedatum != DateTime.MinValue)
-                dtmGeboortedatum.Value = L.Geboortedatum;
+            dtmGeboortedatum.Value = L.Geboortedatum != DateTime.MinValue ? L.Geboortedatum : DateTime.Today;
             txtGroepsverloop.Text = L.Groepsverloop;
             rbStoornisJa.Checked = L.Stoornis == true;
             rbStoornisNee.Checked = L.Stoornis == false;

@@ -225,7 +225,7 @@ namespace LeerlingDossier
                         this.InvoerStatus(DossierActivity.s08_AanvullendeObservatie) != ActivityStatus.Completed)
                         return ActivityStatus.Disabled;
                     else
-                        return ActivityStatus.Completed;
+                        return ActivityStatus.Started;
                 default:
                     return ActivityStatus.Started;
             }

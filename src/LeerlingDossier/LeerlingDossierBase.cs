@@ -12,7 +12,7 @@ namespace LeerlingDossier
 
         public override bool Equals(object obj)
         {
-            if (obj == null)
+            if (obj == null || !this.GetType().IsInstanceOfType(obj))
                 return false;
 
             foreach (PropertyInfo p in this.GetType().GetProperties())
@@ -46,7 +46,14 @@ namespace LeerlingDossier
         
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            // uit dezelfde waarden als Equals, zodat gelijke objecten dezelfde hash hebben
+            int hash = 17;
+            foreach (PropertyInfo p in this.GetType().GetProperties())
+            {
+                object value = p.GetValue(this, null);
+                hash = hash * 31 + (value == null ? 0 : value.GetHashCode());
+            }
+            return hash;
         }
     }
 

@@ -22,7 +22,7 @@ namespace LeerlingDossier
 
             for (int i = 0; i < Count; i++)
 			{
-                if (!this[i].Equals((object) l[i]))
+                if (!object.Equals(this[i], l[i]))
                     return false;
 			}
             return true;
@@ -30,7 +30,11 @@ namespace LeerlingDossier
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            // uit de elementen, zoals Equals, zodat gelijke lijsten dezelfde hash hebben
+            int hash = 17;
+            foreach (T item in this)
+                hash = hash * 31 + (item == null ? 0 : item.GetHashCode());
+            return hash;
         }
     }
 }

@@ -24,6 +24,8 @@ namespace LeerlingDossier.Tests
             Assert.Equal("De Regenboog", geladen.School.Naam);
             Assert.Equal("12", geladen.Periode1.OnderbouwingAchterstand[0].RuweScore);
             Assert.True(L.Equals(geladen));
+            Assert.Equal(L.GetHashCode(), geladen.GetHashCode());
+            Assert.False(L.Equals(L.School));
         }
 
         public static IEnumerable<object[]> Wachtwoorden()
@@ -96,6 +98,8 @@ namespace LeerlingDossier.Tests
             Leerling L = TestHelper.CompleteLeerling();
             for (DossierActivity a = DossierActivity.s01_LeerlingInvoer; a <= DossierActivity.s08_AanvullendeObservatie; a++)
                 Assert.True(ActivityStatus.Completed == L.InvoerStatus(a), a.ToString());
+            Assert.Equal(ActivityStatus.Started, L.InvoerStatus(DossierActivity.s98_OverzichtsFormulier));
+            L.Gereed_OverzichtsFormulier = true;
             Assert.Equal(ActivityStatus.Completed, L.InvoerStatus(DossierActivity.s98_OverzichtsFormulier));
         }
 

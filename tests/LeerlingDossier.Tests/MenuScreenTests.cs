@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using LeerlingDossier.Data;
 using LeerlingDossier.UI;
@@ -34,6 +36,13 @@ namespace LeerlingDossier.Tests
                 Assert.Same(Dossier.Instance.School, L.School);
                 Assert.True(TestHelper.Find<MenuButton>(m, "btnLeerlingOpvoeren").Enabled);
                 Assert.False(TestHelper.Find<MenuButton>(m, "btnOnderbouwingAchterstand").Enabled);
+
+                // op naam gesorteerd, de nieuwe leerling zonder naam voorop
+                Dossier.Instance.Leerlingen.Add(new Leerling() { Naam = "Bert" });
+                Dossier.Instance.Leerlingen.Add(new Leerling() { Naam = "Anna" });
+                NaarStap(m, DossierActivity.s00_Start);
+                ListView.ListViewItemCollection items = TestHelper.Find<ListView>(m, "lvLeerlingen").Items;
+                Assert.Equal("(nieuwe leerling) Anna Bert", items[0].Text + " " + items[1].Text + " " + items[2].Text);
             }
         }
 
@@ -51,6 +60,21 @@ namespace LeerlingDossier.Tests
 
             // een bestand van een dossier met een ander wachtwoord wordt geweigerd
             Assert.ThrowsAny<Exception>(() => DossierStorage.LoadLeerling("Jan.bin", Crypto.GetPasswordHash("ander dossier")));
+
+            // een bestand met een object van een ander type wordt niet opgebouwd
+            using (FileStream fs = File.Create("Vreemd.bin"))
+                new BinaryFormatter().Serialize(fs, new VreemdObject());
+            Assert.Throws<InvalidStorageDataException>(() => DossierStorage.LoadLeerling("Vreemd.bin", Dossier.PasswordHash));
+            Assert.False(VreemdObject.Opgebouwd);
+        }
+
+        [Serializable]
+        private class VreemdObject
+        {
+            public static bool Opgebouwd;
+
+            [OnDeserialized]
+            private void opgebouwd(StreamingContext Context) { Opgebouwd = true; }
         }
 
         [Fact]
@@ -209,6 +233,15 @@ namespace LeerlingDossier.Tests
                 t.ToetsVersie = "AVI"; t.AfnameDatum = p.StartDatum; t.AfgenomenDoor = "leerkracht"; t.RuweScore = "30"; t.Niveu = "C";
             }
             Assert.Equal(ActivityStatus.Completed, L.InvoerStatus(DossierActivity.s05_OnderbouwingAchterstandAanvullend));
+
+            // een andere leerling met alleen op moment 1 een lijst krijgt niet de uitgevinkte lijsten van L
+            ToetsList lijst2 = L.Periode2.TekstLezen;
+            TestHelper.Find<PeriodenToetsControl>(scherm, "ptcTekstLezen").Checked = false;
+            Leerling B = TestHelper.CompleteLeerling();
+            B.GeenToetsgegevens = false;
+            B.Periode1.TekstLezen = new ToetsList() { new Toets() };
+            scherm.ShowLeerlingData(B);
+            Assert.NotSame(lijst2, B.Periode2.TekstLezen);
         }
 
         [Fact]

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Security.Cryptography;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Runtime.Serialization;
@@ -115,6 +117,7 @@ namespace LeerlingDossier.Data
             try
             {
                 BinaryFormatter formatter = new BinaryFormatter();
+                formatter.Binder = new StorageBinder();
                 result = (storageStreamData)formatter.Deserialize(fs);
             }
             finally
@@ -198,6 +201,7 @@ namespace LeerlingDossier.Data
         public static T BinaryDataToObject<T>(byte[] DataArray, String Password)
         {
             BinaryFormatter formatter = new BinaryFormatter();
+            formatter.Binder = new StorageBinder();
             T result = default(T);
             MemoryStream ms = new MemoryStream(DataArray);
             Stream cs = Crypto.DeCrypt(ms, Password);
@@ -212,6 +216,31 @@ namespace LeerlingDossier.Data
             return result;
         }
 
+        /// <summary>
+        /// Laat bij het lezen alleen de typen van dit programma toe, met de eenvoudige typen, arrays,
+        /// lijsten en nullables daarvan.
+        /// </summary>
+        private sealed class StorageBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                string naam = new AssemblyName(assemblyName).Name;
+                Assembly assembly = naam == typeof(Storage).Assembly.GetName().Name ? typeof(Storage).Assembly : naam == typeof(object).Assembly.GetName().Name ? typeof(object).Assembly : null;
+                Type type = assembly == null ? null : assembly.GetType(typeName);
+                if (type != null && isToegestaan(type))
+                    return type;
+                throw new SerializationException("Type not allowed: " + typeName);
+            }
+
+            private static bool isToegestaan(Type T)
+            {
+                if (T.IsArray)
+                    return isToegestaan(T.GetElementType());
+                if (T.IsGenericType)
+                    return (T.Assembly == typeof(Storage).Assembly || T.GetGenericTypeDefinition() == typeof(List<>) || T.GetGenericTypeDefinition() == typeof(Nullable<>)) && Array.TrueForAll(T.GetGenericArguments(), isToegestaan);
+                return T.Assembly == typeof(Storage).Assembly || T.IsPrimitive || T == typeof(string) || T == typeof(DateTime);
+            }
+        }
 
         #endregion
     }

@@ -45,7 +45,8 @@ namespace LeerlingDossier.Data
             }
             else if (yValue is IComparable)
             {
-                retValue = ((IComparable)yValue).CompareTo(xValue);
+                // y decides, so its result is negated to stay the order of x against y.
+                retValue = -((IComparable)yValue).CompareTo(xValue);
             }
             else if (xValue != null && !xValue.Equals(yValue))
             {

@@ -7,8 +7,8 @@ namespace LeerlingDossier.UI.SubControl
     public partial class PeriodenToetsControl : UserControl
     {
         /// <summary>
-        /// These lists are kept while the box is unchecked, so checking it again restores the
-        /// earlier entries instead of creating empty ones.
+        /// These lists are kept while the box is unchecked, so checking it again for the same student
+        /// restores the earlier entries instead of creating empty ones.
         /// </summary>
         private ToetsList l1;
         private ToetsList l2;
@@ -23,6 +23,9 @@ namespace LeerlingDossier.UI.SubControl
             get { return leerling; }
             set
             {
+                // The kept lists belong to the previous student.
+                if (value != leerling)
+                    l1 = l2 = l3 = null;
                 leerling = value;
                 // Assigning a student refreshes the check box and the three moment controls
                 // together.

@@ -2,7 +2,6 @@ namespace LeerlingDossier
 {
     using System;
     using System.Collections.Generic;
-    using System.Threading;
     using System.Windows.Forms;
 
     using LeerlingDossier.Data;
@@ -28,7 +27,6 @@ namespace LeerlingDossier
         private MenuButton btnFormulier;
         private MenuButton mnuAanvullendeToetsgegevens;
         private MenuButton btnOnderbouwingHardnekkigheid2;
-        private ActivityHandler menuClickHandler;
 
 		protected override void Dispose(bool disposing)
 		{
@@ -207,36 +205,7 @@ namespace LeerlingDossier
 
 		}
 
-        public event ActivityHandler MenuClick
-        {
-            add
-            {
-                ActivityHandler handler2;
-                ActivityHandler menuClick = this.menuClickHandler;
-                // Lock-free add: if another thread replaced the handler list between the read and
-                // the swap, the exchange fails and the loop retries with the newer list.
-                do
-                {
-                    handler2 = menuClick;
-                    ActivityHandler handler3 = (ActivityHandler)Delegate.Combine(handler2, value);
-                    menuClick = Interlocked.CompareExchange<ActivityHandler>(ref this.menuClickHandler, handler3, handler2);
-                }
-                while (menuClick != handler2);
-            }
-            remove
-            {
-                ActivityHandler handler2;
-                ActivityHandler menuClick = this.menuClickHandler;
-                // Same retry loop as add, so a concurrent subscription is not lost.
-                do
-                {
-                    handler2 = menuClick;
-                    ActivityHandler handler3 = (ActivityHandler)Delegate.Remove(handler2, value);
-                    menuClick = Interlocked.CompareExchange<ActivityHandler>(ref this.menuClickHandler, handler3, handler2);
-                }
-                while (menuClick != handler2);
-            }
-        }
+        public event ActivityHandler MenuClick;
 
         public Menu()
         {
@@ -272,9 +241,9 @@ namespace LeerlingDossier
             {
                 MenuButton.InitActive();
             }
-            if (SendEvent && (this.menuClickHandler != null))
+            if (SendEvent && (this.MenuClick != null))
             {
-                this.menuClickHandler(MenuButton.ButtonActivity);
+                this.MenuClick(MenuButton.ButtonActivity);
             }
         }
 

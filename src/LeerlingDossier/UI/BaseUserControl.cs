@@ -12,11 +12,8 @@ namespace LeerlingDossier.UI
     /// </summary>
     public class BaseUserControl : UserControl
     {
-        private ActivityHandler dg;
         public BaseUserControl()
         {
-            string name = System.Diagnostics.Process.GetCurrentProcess().ProcessName;
-            int devenvIndex = name.IndexOf("devenv");
         }
         /// <summary>
         /// The base returns None; every screen overrides this to name its own dossier step, which
@@ -29,43 +26,16 @@ namespace LeerlingDossier.UI
                 return DossierActivity.None;
             }
         }
-        /// <summary>
-        /// Custom add and remove swap the delegate with a compare-and-exchange loop, so two
-        /// subscribers added at the same moment are both kept; each retry rebuilds the combined
-        /// delegate from the latest stored value.
-        /// </summary>
-        public event ActivityHandler ActivityUpdate
-        {
-            add
-            {
-                ActivityHandler tmp = dg;
-                ActivityHandler save;
-                do
-                {
-                    save = tmp;
-                    tmp = System.Threading.Interlocked.CompareExchange<ActivityHandler>(ref dg, (ActivityHandler)save + value, save);
-                } while (tmp != save);
-            }
-            remove
-            {
-                ActivityHandler tmp = dg;
-                ActivityHandler save;
-                do
-                {
-                    save = tmp;
-                    tmp = System.Threading.Interlocked.CompareExchange<ActivityHandler>(ref dg, (ActivityHandler)save - value, save);
-                } while (tmp != save);
-            }
-        }
+        public event ActivityHandler ActivityUpdate;
         /// <summary>
         /// Tells subscribers which step this screen belongs to; with no subscribers nothing
         /// happens.
         /// </summary>
         protected void UpdateActivity()
         {
-            if (dg != null)
+            if (ActivityUpdate != null)
             {
-                dg(Activity);
+                ActivityUpdate(Activity);
             }
         }
         /// <summary>

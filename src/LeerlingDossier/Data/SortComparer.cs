@@ -1,21 +1,20 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace LeerlingDossier.Data
 {
-    using UI = System.ComponentModel;
-
     /// <summary>
     /// Orders items by one property, read through a PropertyDescriptor, and reverses the result for
     /// descending.
     /// </summary>
     class SortComparer<T> : IComparer<T>
     {
-        private UI.PropertyDescriptor m_PropDesc;
-        private UI.ListSortDirection m_Direction;
+        private PropertyDescriptor m_PropDesc;
+        private ListSortDirection m_Direction;
 
-        public SortComparer(UI.PropertyDescriptor propDesc, UI.ListSortDirection direction)
+        public SortComparer(PropertyDescriptor propDesc, ListSortDirection direction)
         {
             m_PropDesc = propDesc;
             m_Direction = direction;
@@ -33,7 +32,7 @@ namespace LeerlingDossier.Data
 
         #endregion
 
-        private int CompareValues(object xValue, object yValue, UI.ListSortDirection direction)
+        private int CompareValues(object xValue, object yValue, ListSortDirection direction)
         {
             int retValue = 0;
 
@@ -55,7 +54,7 @@ namespace LeerlingDossier.Data
                 retValue = xValue.ToString().CompareTo(yValue == null ? null : yValue.ToString());
             }
 
-            if (direction == UI.ListSortDirection.Ascending)
+            if (direction == ListSortDirection.Ascending)
             {
                 return retValue;
             }

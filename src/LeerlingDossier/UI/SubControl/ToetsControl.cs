@@ -23,7 +23,7 @@ namespace LeerlingDossier.UI.SubControl
         private TextBox txtScore;
         private TextBox txtAfgenomenDoor;
         private DateTimePicker dtmAfname;
-        private ComboBox cboAfenomenDoor;
+        private ComboBox cboAfgenomenDoor;
         private ComboBox cboToets;
         private Button btnAfgenomenBack;
         private ToolTip ToetsInfoTip;
@@ -51,7 +51,7 @@ namespace LeerlingDossier.UI.SubControl
             this.txtScore = new System.Windows.Forms.TextBox();
             this.txtAfgenomenDoor = new System.Windows.Forms.TextBox();
             this.dtmAfname = new System.Windows.Forms.DateTimePicker();
-            this.cboAfenomenDoor = new System.Windows.Forms.ComboBox();
+            this.cboAfgenomenDoor = new System.Windows.Forms.ComboBox();
             this.cboToets = new System.Windows.Forms.ComboBox();
             this.btnAfgenomenBack = new System.Windows.Forms.Button();
             this.ToetsInfoTip = new System.Windows.Forms.ToolTip(this.components);
@@ -128,20 +128,20 @@ namespace LeerlingDossier.UI.SubControl
             this.dtmAfname.ValueChanged += new System.EventHandler(this.dtmAfname_ValueChanged);
             this.dtmAfname.Validating += new System.ComponentModel.CancelEventHandler(this.dtmAfname_Validating);
             // 
-            // cboAfenomenDoor
+            // cboAfgenomenDoor
             // 
-            this.cboAfenomenDoor.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.cboAfenomenDoor.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
-            this.cboAfenomenDoor.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.cboAfenomenDoor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cboAfenomenDoor.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cboAfenomenDoor.FormattingEnabled = true;
-            this.cboAfenomenDoor.Location = new System.Drawing.Point(358, 0);
-            this.cboAfenomenDoor.Name = "cboAfenomenDoor";
-            this.cboAfenomenDoor.Size = new System.Drawing.Size(112, 23);
-            this.cboAfenomenDoor.TabIndex = 17;
-            this.cboAfenomenDoor.SelectedIndexChanged += new System.EventHandler(this.cboAfenomenDoor_SelectedIndexChanged);
-            this.cboAfenomenDoor.DropDownClosed += new System.EventHandler(this.cboAfenomenDoor_SelectedIndexChanged);
+            this.cboAfgenomenDoor.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.cboAfgenomenDoor.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cboAfgenomenDoor.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cboAfgenomenDoor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboAfgenomenDoor.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboAfgenomenDoor.FormattingEnabled = true;
+            this.cboAfgenomenDoor.Location = new System.Drawing.Point(358, 0);
+            this.cboAfgenomenDoor.Name = "cboAfgenomenDoor";
+            this.cboAfgenomenDoor.Size = new System.Drawing.Size(112, 23);
+            this.cboAfgenomenDoor.TabIndex = 17;
+            this.cboAfgenomenDoor.SelectedIndexChanged += new System.EventHandler(this.cboAfgenomenDoor_SelectedIndexChanged);
+            this.cboAfgenomenDoor.DropDownClosed += new System.EventHandler(this.cboAfgenomenDoor_SelectedIndexChanged);
             // 
             // cboToets
             // 
@@ -196,7 +196,7 @@ namespace LeerlingDossier.UI.SubControl
             this.Controls.Add(this.txtScore);
             this.Controls.Add(this.txtAfgenomenDoor);
             this.Controls.Add(this.dtmAfname);
-            this.Controls.Add(this.cboAfenomenDoor);
+            this.Controls.Add(this.cboAfgenomenDoor);
             this.Controls.Add(this.cboToets);
             this.Name = "ToetsControl";
             this.Size = new System.Drawing.Size(615, 30);
@@ -270,7 +270,7 @@ namespace LeerlingDossier.UI.SubControl
         {
             get
             {
-                return !(this.toets == null);
+                return this.toets != null;
             }
         }
         /// <summary>
@@ -297,13 +297,13 @@ namespace LeerlingDossier.UI.SubControl
             }
             else if (this.Toets.AfgenomenDoor == null || this.Toets.AfgenomenDoor.Trim() == string.Empty)
             {
-                if (this.cboAfenomenDoor.Text == "Anders nl...")
+                if (this.cboAfgenomenDoor.Text == "Anders nl...")
                 {
                     this.txtAfgenomenDoor.Focus();
                 }
                 else
                 {
-                    this.cboAfenomenDoor.Focus();
+                    this.cboAfgenomenDoor.Focus();
                 }
             }
             else if (this.Toets.RuweScore == null || this.Toets.RuweScore.Trim() == string.Empty)
@@ -336,14 +336,14 @@ namespace LeerlingDossier.UI.SubControl
             }
 
             if (this.toets.AfgenomenDoor == null || this.toets.AfgenomenDoor.Trim() == string.Empty ||
-                this.cboAfenomenDoor.Items.Contains(this.toets.AfgenomenDoor))
+                this.cboAfgenomenDoor.Items.Contains(this.toets.AfgenomenDoor))
             {
-                this.cboAfenomenDoor.Text = this.toets.AfgenomenDoor;
+                this.cboAfgenomenDoor.Text = this.toets.AfgenomenDoor;
             }
             else
             {
                 this.txtAfgenomenDoor.Text = this.toets.AfgenomenDoor;
-                this.cboAfenomenDoor.Text = "Anders nl...";
+                this.cboAfgenomenDoor.Text = "Anders nl...";
             }
 
             // DateTime.MinValue means no date yet. It then defaults to the first day of the
@@ -355,7 +355,7 @@ namespace LeerlingDossier.UI.SubControl
             }
             else if(this.Periode != null)
             {
-                this.dtmAfname.Value = new DateTime((int)this.Periode.SchoolJaar, this.Periode.PeriodeMaandStart, 1);
+                this.dtmAfname.Value = new DateTime(this.Periode.SchoolJaar, this.Periode.PeriodeMaandStart, 1);
             }
 
             this.txtScore.Text = this.toets.RuweScore;
@@ -366,7 +366,7 @@ namespace LeerlingDossier.UI.SubControl
             this.cboToets.Text = string.Empty;
             this.txtToets.Text = string.Empty;
             this.dtmAfname.ResetText();
-            this.cboAfenomenDoor.Text = string.Empty;
+            this.cboAfgenomenDoor.Text = string.Empty;
             this.txtAfgenomenDoor.Text = string.Empty;
             this.txtScore.Text = string.Empty;
             this.txtNiveau.Text = string.Empty;
@@ -461,7 +461,7 @@ namespace LeerlingDossier.UI.SubControl
                 this.toets.ToetsVersie = this.txtToets.Text;
             }
         }
-        private void cboAfenomenDoor_SelectedIndexChanged(object sender, EventArgs e)
+        private void cboAfgenomenDoor_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {
@@ -472,18 +472,18 @@ namespace LeerlingDossier.UI.SubControl
 
                 // The free text box and back button show only for "Anders nl..."; otherwise the
                 // combo box is visible.
-                this.txtAfgenomenDoor.Visible = this.btnAfgenomenBack.Visible = this.cboAfenomenDoor.Text == "Anders nl...";
-                this.cboAfenomenDoor.Visible = this.cboAfenomenDoor.Text != "Anders nl...";
-                if (this.cboAfenomenDoor.Text == "Anders nl...")
+                this.txtAfgenomenDoor.Visible = this.btnAfgenomenBack.Visible = this.cboAfgenomenDoor.Text == "Anders nl...";
+                this.cboAfgenomenDoor.Visible = this.cboAfgenomenDoor.Text != "Anders nl...";
+                if (this.cboAfgenomenDoor.Text == "Anders nl...")
                 {
-                    this.txtAfgenomenDoor.Top = this.btnAfgenomenBack.Top = this.cboAfenomenDoor.Top;
+                    this.txtAfgenomenDoor.Top = this.btnAfgenomenBack.Top = this.cboAfgenomenDoor.Top;
                     this.txtAfgenomenDoor.Focus();
-                    this.cboAfenomenDoor.Visible = false;
+                    this.cboAfgenomenDoor.Visible = false;
                     this.toets.AfgenomenDoor = this.txtAfgenomenDoor.Text;
                 }
                 else
                 {
-                    this.toets.AfgenomenDoor = this.cboAfenomenDoor.Text;
+                    this.toets.AfgenomenDoor = this.cboAfgenomenDoor.Text;
                 }
             }
             catch (ApplicationException ex)
@@ -521,7 +521,7 @@ namespace LeerlingDossier.UI.SubControl
                     this.cboToets.Items.AddRange(LijstData.GetLijst(this.ToetsLijst));
                 }
 
-                this.cboAfenomenDoor.Items.AddRange(LijstData.GetLijst(LijstDataItem.AfgenomenDoor));
+                this.cboAfgenomenDoor.Items.AddRange(LijstData.GetLijst(LijstDataItem.AfgenomenDoor));
                 // Shown again now that the combo boxes have items. An earlier Toets setter ran
                 // against empty lists, so Items.Contains failed and known values landed in the
                 // free text boxes.
@@ -547,7 +547,7 @@ namespace LeerlingDossier.UI.SubControl
             {
                 MessageBox.Show("De afname dag valt niet binnen de toets periode.", 
                     "Afnamedatum", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                this.dtmAfname.Value = new DateTime((int)this.Periode.SchoolJaar, this.Periode.PeriodeMaandStart, 1);
+                this.dtmAfname.Value = new DateTime(this.Periode.SchoolJaar, this.Periode.PeriodeMaandStart, 1);
                 e.Cancel = false;
             }
             else if (this.dtmAfname.Value >= DateTime.Today)
@@ -558,7 +558,7 @@ namespace LeerlingDossier.UI.SubControl
 
                 if (this.Periode != null)
                 {
-                    this.dtmAfname.Value = new DateTime((int)this.Periode.SchoolJaar, this.Periode.PeriodeMaandStart, 1);
+                    this.dtmAfname.Value = new DateTime(this.Periode.SchoolJaar, this.Periode.PeriodeMaandStart, 1);
                 }
             }
         }
